@@ -1,25 +1,26 @@
+using System;
 using UnityEngine;
 using Xunit;
 
 public class WeaponTests : SceneTest
 {
-    readonly GameObject hammer, magnum, magnumFire, remington, remingtonFire;
-    static readonly Vector3 firePosition = new Vector3(-0.1230298f, 0.6258718f, -0.1099322f);
-    static readonly Quaternion fireRotation = Quaternion.Euler(291.5537f, 137.2201f, 26.64097f);
+    readonly GameObject hammer, hand;
 
     public WeaponTests()
     {
         hammer = new GameObject("Hammer");
         hammer.AddComponent<WeaponManager>();
-        var hand = Child(hammer, "Hammer R Hand");
-        magnum = Child(hand, "Magnum_Prefab");
-        magnum.AddComponent<MeshRenderer>();
-        magnumFire = Child(magnum, "MagnumFire1_Dummy");
-        remington = Child(hand, "Remington_Prefab");
-        remington.AddComponent<MeshRenderer>();
-        remingtonFire = Child(remington, "RemingtonFire1_Dummy");
+        hand = Child(hammer, "Hammer R Hand");
+        foreach (var weapon in new[] { "Magnum", "Remington" })
+        {
+            var prefab = Child(hand, weapon + "_Prefab");
+            prefab.AddComponent<MeshRenderer>();
+            Child(prefab, weapon + "Fire1_Dummy");
+        }
         new GameObject("manage").AddComponent<WeaponManage>();
     }
+
+    Transform Prefab(string weapon) => hand.transform.Find(weapon + "_Prefab");
 
     [Theory]
     [InlineData(null, "pistol-1")]
@@ -31,28 +32,20 @@ public class WeaponTests : SceneTest
         Assert.Equal(expected, PlayerPrefs.GetString("e_wname"));
     }
 
-    [Fact]
-    public void VWithAShotgunGivesARemingtonAndHidesItsPrefab()
+    [Theory]
+    [InlineData("shotgun-4", typeof(Remington), "Remington", "Magnum")]
+    [InlineData("pistol-1", typeof(DesertEagle), "Magnum", "Remington")]
+    public void VGivesOneWeaponForTheEquippedNameAndHidesItsPrefab(string equipped, Type weapon, string hidden, string kept)
     {
-        PlayerPrefs.SetString("e_wname", "shotgun-4");
-        PlayerLoop.RunFrame(0.5f, KeyCode.V);
-        Assert.IsType<Remington>(Assert.Single(hammer.GetComponents<Weapon>()));
-        Assert.False(remington.GetComponent<MeshRenderer>().enabled);
-        Assert.True(magnum.GetComponent<MeshRenderer>().enabled);
-        Assert.Equal(firePosition, remingtonFire.transform.localPosition);
-        Assert.Equal(fireRotation, remingtonFire.transform.localRotation);
-    }
-
-    [Fact]
-    public void VWithAPistolGivesOneDesertEagleAndHidesTheMagnum()
-    {
+        PlayerPrefs.SetString("e_wname", equipped);
         PlayerLoop.RunFrame(0.5f, KeyCode.V);
         PlayerLoop.RunFrame(0.5f, KeyCode.V);
-        Assert.IsType<DesertEagle>(Assert.Single(hammer.GetComponents<Weapon>()));
-        Assert.False(magnum.GetComponent<MeshRenderer>().enabled);
-        Assert.True(remington.GetComponent<MeshRenderer>().enabled);
-        Assert.Equal(firePosition, magnumFire.transform.localPosition);
-        Assert.Equal(fireRotation, magnumFire.transform.localRotation);
+        Assert.IsType(weapon, Assert.Single(hammer.GetComponents<Weapon>()));
+        Assert.False(Prefab(hidden).GetComponent<MeshRenderer>().enabled);
+        Assert.True(Prefab(kept).GetComponent<MeshRenderer>().enabled);
+        var fire = Prefab(hidden).Find(hidden + "Fire1_Dummy");
+        Assert.Equal(new Vector3(-0.1230298f, 0.6258718f, -0.1099322f), fire.localPosition);
+        Assert.Equal(Quaternion.Euler(291.5537f, 137.2201f, 26.64097f), fire.localRotation);
     }
 
     [Theory]
@@ -63,7 +56,7 @@ public class WeaponTests : SceneTest
         PlayerPrefs.SetString("e_wname", equipped);
         PlayerLoop.RunFrame(0.5f, key);
         Assert.Empty(hammer.GetComponents<Weapon>());
-        Assert.True(magnum.GetComponent<MeshRenderer>().enabled);
-        Assert.True(remington.GetComponent<MeshRenderer>().enabled);
+        Assert.True(Prefab("Magnum").GetComponent<MeshRenderer>().enabled);
+        Assert.True(Prefab("Remington").GetComponent<MeshRenderer>().enabled);
     }
 }
