@@ -48,33 +48,26 @@ public class XTweenColor : XTweener {
 	/// </summary>
 	public override void ChangeValue(float factor) {
 		// set the value, then call ObjectType
-		float r = Mathf.Lerp(startColor.r, endColor.r, factor);
-		float g = Mathf.Lerp(startColor.g, endColor.g, factor);
-		float b = Mathf.Lerp(startColor.b, endColor.b, factor);
-		value.r = r;
-		value.g = g;
-		value.b = b;
+		value.r = Mathf.Lerp(startColor.r, endColor.r, factor);
+		value.g = Mathf.Lerp(startColor.g, endColor.g, factor);
+		value.b = Mathf.Lerp(startColor.b, endColor.b, factor);
 		ObjectType();
 	}
 	
 	public override void ObjectType() {
-		Color temp = new Color(0,0,0);
 		// The target keeps its own alpha and only rgb is replaced.
 		switch (type) {
 		    case "Text":
 		    	// if it's a text, change the color
-		    	temp = new Color (value.r, value.g, value.b, GetComponent<Text>().color.a);
-		    	GetComponent<Text>().color = temp;
+		    	GetComponent<Text>().color = new Color (value.r, value.g, value.b, GetComponent<Text>().color.a);
 		        break;
 		    case "Image":
 		    	// if it's an image, change the color
-		    	temp = new Color (value.r, value.g, value.b, GetComponent<Image>().color.a);
-		    	GetComponent<Image>().color = temp;
+		    	GetComponent<Image>().color = new Color (value.r, value.g, value.b, GetComponent<Image>().color.a);
 		        break;
 		    case "RawImage":
 		    	// if it's a rawimage, change the color
-		    	temp = new Color (value.r, value.g, value.b, GetComponent<RawImage>().color.a);
-		    	GetComponent<RawImage>().color = temp;
+		    	GetComponent<RawImage>().color = new Color (value.r, value.g, value.b, GetComponent<RawImage>().color.a);
 		        break;
 		}
 		
